@@ -18,7 +18,7 @@ namespace DorneNia
             string request,response= string.Empty;
             Hashtable ht = new Hashtable();
             DAL dBOpration = new DAL();
-            string endpoint_Url = "http://203.0.113.10:8899/BaNCSServicesHL/api/UnderwritingGroupServices/HealthMember/13.0/doGroupQuickQuote";
+            string endpoint_Url = System.Configuration.ConfigurationManager.AppSettings["endpoint_Url"] ?? "http://203.0.113.10:8899/BaNCSServicesHL/api/UnderwritingGroupServices/HealthMember/13.0/doGroupQuickQuote";
             APIRequest apiRequest = new APIRequest();
 
             try
@@ -30,7 +30,7 @@ namespace DorneNia
                 #region Logs
 
                 ht.Clear();
-                ht.Add("@RequestUri", System.Web.HttpContext.Current.Request.Url.ToString());
+                ht.Add("@RequestUri", System.ServiceModel.OperationContext.Current.IncomingMessageHeaders.To.ToString());
                 ht.Add("@RequestMessage", request);
                 // The returned id is needed later to attach the reply to this log row.
                 int id = dBOpration.execute_sprc_with_return("sp_TPA_InsertServiceLog", ht);

@@ -1,0 +1,9 @@
+namespace DorneNia
+{
+    /// <summary>
+    /// Policy creation result.
+    /// </summary>
+    public class PolCreationRespons
+    {
+    }
+}

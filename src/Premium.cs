@@ -1,0 +1,9 @@
+namespace DorneNia
+{
+    /// <summary>
+    /// One premium of the premium list.
+    /// </summary>
+    public class Premium
+    {
+    }
+}
