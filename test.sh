@@ -18,7 +18,7 @@ post() {
         "$(printf '%s\t%s\t%s\n' "$url" "$1" "$4" "$core" "$1" "$4")"
 }
 body='{"GroupName":"Staff 200_ plan","Members":[{"Name":"Asha","Age":"34","SumInsured":"500000"},{"Name":"Ravi","Age":"6","SumInsured":"300000"}]}'
-answer="{\"quickQuoteRequest\":${body/200_/}}"
+answer="{\"quickQuoteRequest\":$body}"
 post "$body" quote 200 "$answer"
 check "quote reply" "${reply%$'\n'*}" "\"${answer//\"/\\\"}\""
 kill $(cat run/core.pid); sleep 1

@@ -45,9 +45,8 @@ namespace DorneNia
                 // The reply is filled through the ref argument and starts as an empty string.
                 apiRequest.callApi(endpoint_Url, request, ref response);
             
-                // Removes every "200_" in the reply, not only a leading one, so a "200_" inside
-                // the payload is removed too.
-                response = response.Replace("200_", "");
+                // Removes the leading "200_" status prefix; the payload stays as it is.
+                response = response.StartsWith("200_") ? response.Substring(4) : response;
                 #region Logs
 
                 ht.Clear();
