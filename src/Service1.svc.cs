@@ -36,7 +36,7 @@ namespace DorneNia
                 int id = dBOpration.execute_sprc_with_return("sp_TPA_InsertServiceLog", ht);
 
                 ht.Clear();
-                ht.Add("@RequestUri", endpoint_Url.ToString());
+                ht.Add("@RequestUri", endpoint_Url);
                 ht.Add("@RequestMessage", request);
                 int id2 = dBOpration.execute_sprc_with_return("sp_TPA_InsertServiceLog", ht);
 
@@ -51,12 +51,12 @@ namespace DorneNia
 
                 ht.Clear();
                 ht.Add("@Id", id);
-                ht.Add("@ResMessage", response.ToString());
+                ht.Add("@ResMessage", response);
                 dBOpration.execute_sprc("SP_UpdateLogs", ht);
 
                 ht.Clear();
                 ht.Add("@Id", id2);
-                ht.Add("@ResMessage", response.ToString());
+                ht.Add("@ResMessage", response);
                 dBOpration.execute_sprc("SP_UpdateLogs", ht);
 
                 #endregion
